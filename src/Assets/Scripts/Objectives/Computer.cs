@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Computer : ObjectivePickUp
+{
+    public Material onTexture;
+    Renderer compRend;
+    // Use this for initialization
+    void Start()
+    {
+        b = LevelManager.Instance;
+        positiveScore = 20;
+        negativeScore = -5;
+        compRend = GetComponent<Renderer>();
+    }
+
+    protected override void objectiveEvent()
+    {
+        b.hasBrowsedInternet = true;
+        compRend.material = onTexture;
+        //change comp to on texture
+    }
+}

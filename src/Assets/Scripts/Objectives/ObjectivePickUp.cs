@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public abstract class ObjectivePickUp : MonoBehaviour
+{
+    public int positiveScore;
+    public int negativeScore;
+    protected LevelManager b;
+
+    //using trigger instead of collider
+    //MonoBehaviour Methods
+    void OnTriggerStay(Collider other)
+    {
+        if (other.tag.Equals("Player"))
+        {
+            if (Input.GetKey(KeyCode.E))
+            {
+                Debug.Log("Event call");
+                objectiveEvent();
+            }
+        }
+    }
+
+    protected abstract void objectiveEvent();
+}
