@@ -81,6 +81,7 @@ public class ObjectPickup : MonoBehaviour
 
         if (isHoldingSomething && Input.GetButtonDown("Fire1"))
         {
+            AddToInventory(heldItem);
         }
 
         if ( heldItem == null)
@@ -88,7 +89,7 @@ public class ObjectPickup : MonoBehaviour
 
             isHoldingSomething = false;
         }
-
+        hotBar();
     }
 
     public bool IsFacingObject()

@@ -40,7 +40,7 @@ public class LightSwitch : ObjectivePickUp
             }
             b.incLightSwitchOn();
         }
-
+        isOff = !isOff;
     }
 
     void ToggleSwitchPosition(bool isTurnedOff)
