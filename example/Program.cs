@@ -23,9 +23,10 @@ public static class Host
 {
     static int loadedScene;
 
-    // the old scene's objects leave, the new scene's are built, woken and started
+    // the old scene's objects leave, the new scene's are built, woken and started; no key is held over
     public static void Load(int scene)
     {
+        Input.pressed.Clear();
         SceneManager.LoadScene(scene);
         loadedScene = scene;
         foreach (var gameObject in UnityEngine.Object.FindObjectsOfType<GameObject>())
@@ -48,6 +49,8 @@ public static class Host
     // one line of input: the frame's keys and buttons, wheel=N, at=NAME, look=NAME, dt=SECONDS and the menu's buttons
     public static void Frame(string line)
     {
+        Input.pressedBefore.Clear();
+        Input.pressedBefore.UnionWith(Input.pressed);
         Input.pressed.Clear();
         Input.axes.Clear();
         Time.deltaTime = 0.02f;
@@ -61,8 +64,9 @@ public static class Host
                 case "wheel": Input.axes["Mouse ScrollWheel"] = float.Parse(pair[1], CultureInfo.InvariantCulture); break;
                 case "at": at = GameObject.Find(pair[1]); break;
                 case "look":
-                    Transform camera = GameObject.Find("Camera").transform;
-                    camera.forward = (GameObject.Find(pair[1]).transform.position - camera.position).normalized;
+                    Transform camera = GameObject.Find("Camera")?.transform, target = GameObject.Find(pair[1])?.transform;
+                    if (camera != null && target != null)
+                        camera.forward = (target.position - camera.position).normalized;
                     break;
                 case "start": case "easy": case "medium": case "hard": case "exit":
                     foreach (var menu in UnityEngine.Object.FindObjectsOfType<MainMenu>())

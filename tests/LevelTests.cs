@@ -35,7 +35,10 @@ public class LevelTests
         Assert.True(GameObject.Find("MainDoor").GetComponent<AudioSource>().isPlaying);
         Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
         foreach (string objective in new[] { "Keys", "Breakfest", "LightSwitch", "MainDoor" })
+        {
+            Host.Frame("");
             Host.Frame("at=" + objective + " E");
+        }
         Assert.Equal(30 - 50 - 5 - 75 - 50 - 50 + 5, PlayerPrefs.GetInt("HighScore"));
         Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
     }
@@ -53,6 +56,7 @@ public class LevelTests
         };
         foreach (var (name, flag, vanishes) in objectives)
         {
+            Host.Frame("");
             Host.Frame("at=" + name + " E");
             Assert.True(flag(LevelManager.Instance), name);
             Assert.Equal(vanishes, GameObject.Find(name) == null);

@@ -39,7 +39,7 @@ public class MenuTests
     {
         PlayerPrefs.SetInt("HighScore", -195);
         Host.Load(2);
-        Host.Frame("dt=4");
+        Host.Frame("dt=4 look=Box");//no camera outside the level
         Assert.Equal("-195", GameObject.Find("Score").GetComponent<Text>().text);
         Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
         Host.Frame("dt=1");

@@ -12,8 +12,11 @@ public class PickupTests
         var pickup = GameObject.Find("Camera").GetComponent<ObjectPickup>();
         var crosshair = GameObject.Find("Crosshair").GetComponent<Image>();
         var box = GameObject.Find("Box");
-        Host.Frame("");
+        Host.Frame("look=Nothing");
         Assert.Equal("crosshair", crosshair.sprite.name);
+        Host.Frame("look=Keys Jump");//no Rigidbody, nothing to pick up
+        Assert.Equal("crosshair", crosshair.sprite.name);
+        Assert.Null(pickup.heldItem);
         Host.Frame("look=Box");
         Assert.Equal("handOpen", crosshair.sprite.name);
         Host.Frame("Jump");
@@ -34,14 +37,24 @@ public class PickupTests
         Host.Load(1);
         var pickup = GameObject.Find("Camera").GetComponent<ObjectPickup>();
         var ball = GameObject.Find("Ball");
+        var box = GameObject.Find("Box");
         Host.Frame("look=Ball");
         Host.Frame("Jump");
+        Host.Frame("Alpha5");//an empty slot
+        Assert.True(ball.GetComponent<Renderer>().enabled);
         Host.Frame("Fire1");
         Assert.Null(pickup.heldItem);
         Assert.False(ball.GetComponent<Renderer>().enabled);
         Host.Frame("Alpha1");
         Assert.Same(ball, pickup.heldItem);
         Assert.True(ball.GetComponent<Renderer>().enabled);
+        Host.Frame("Fire1");
+        Assert.Null(pickup.heldItem);
+        Host.Frame("look=Box Jump");
+        box.name = "Ball";//a name that is stored already stays in the hand
+        Host.Frame("Fire1");
+        Assert.Same(box, pickup.heldItem);
+        Assert.True(box.GetComponent<Renderer>().enabled);
     }
 
     [Fact]
@@ -51,8 +64,10 @@ public class PickupTests
         var lamp = GameObject.Find("Lamp").GetComponent<Light>();
         var lever = GameObject.Find("Switch").transform;
         Host.Frame("at=LightSwitch E");
+        Host.Frame("at=LightSwitch E");//held, not pressed again
         Assert.False(lamp.enabled);
         Assert.Equal(-6.9f, lever.eulerAngles.x);
+        Host.Frame("");
         Host.Frame("at=LightSwitch E");
         Assert.True(lamp.enabled);
         Assert.Equal(6.9f, lever.eulerAngles.x);
@@ -71,7 +86,19 @@ public class PickupTests
         Host.Frame("A");
         Assert.Null(player.equipped);
         Assert.False(box.GetComponent<Collider>().enabled);
+        player.gameObject.SendMessage("Update");//A again with nothing equipped
         Host.Frame("Alpha1");
+        Host.Frame("A");
+        Assert.Null(player.equipped);
+        var ball = player.equipped = GameObject.Find("Ball");
+        Host.Frame("Alpha1");
+        Host.Frame("Alpha1");//held: one swap
+        Host.Frame("Alpha2");//an empty slot
+        Assert.Same(box, player.equipped);
+        Assert.True(box.GetComponent<Collider>().enabled);
+        Assert.False(ball.GetComponent<Collider>().enabled);
+        box.name = "Ball";
+        Host.Frame("A");
         Assert.Same(box, player.equipped);
         Assert.True(box.GetComponent<Collider>().enabled);
     }
@@ -81,13 +108,12 @@ public class PickupTests
     {
         var inventory = new Inventory();
         var items = Enumerable.Range(0, 6).Select(i => new GameObject("Item" + i)).ToArray();
-        inventory.addTo(items[0]);
-        inventory.addTo(new GameObject("Item0"));
+        Assert.True(inventory.addTo(items[0]));
+        Assert.False(inventory.addTo(new GameObject("Item0")));
         Assert.Null(inventory.getName(1));
-        foreach (var item in items.Skip(1))
-            inventory.addTo(item);
+        Assert.Equal(new[] { true, true, true, false, false }, items.Skip(1).Select(inventory.addTo));
         Assert.Equal("Item3", inventory.getName(3));
-        Assert.Null(inventory.getName(4));
+        Assert.Null(inventory.getObject(4));
         inventory.remove("Item2");
         Assert.Null(inventory.getName(2));
         Assert.False(inventory.isInventoryFull());

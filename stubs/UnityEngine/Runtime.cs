@@ -14,11 +14,12 @@ namespace UnityEngine
 
     public static class Input
     {
-        // key and button names pressed in the current frame, and the axes' values
-        public static readonly HashSet<string> pressed = new HashSet<string>();
+        // key and button names pressed in the current frame and in the frame before, and the axes' values
+        public static readonly HashSet<string> pressed = new HashSet<string>(), pressedBefore = new HashSet<string>();
         public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static bool GetKey(KeyCode key) => pressed.Contains(key.ToString());
+        public static bool GetKeyDown(KeyCode key) => GetKey(key) && !pressedBefore.Contains(key.ToString());
         public static bool GetKeyUp(KeyCode key) => GetKey(key);
         public static bool GetButtonDown(string buttonName) => pressed.Contains(buttonName);
         public static bool GetButtonUp(string buttonName) => GetButtonDown(buttonName);

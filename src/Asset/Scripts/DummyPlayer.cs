@@ -20,24 +20,24 @@ public class DummyPlayer : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKeyUp(KeyCode.A))
+        if (Input.GetKeyUp(KeyCode.A) && equipped != null)
         {
             Debug.Log("add to inventory");
             storeInInvent();
         }
-        if (Input.GetKey(KeyCode.Alpha1))
+        if (Input.GetKeyDown(KeyCode.Alpha1))
         {
             getItem(0);
         }
-        if (Input.GetKey(KeyCode.Alpha2))
+        if (Input.GetKeyDown(KeyCode.Alpha2))
         {
             getItem(1);
         }
-        if (Input.GetKey(KeyCode.Alpha3))
+        if (Input.GetKeyDown(KeyCode.Alpha3))
         {
             getItem(2);
         }
-        if (Input.GetKey(KeyCode.Alpha4))
+        if (Input.GetKeyDown(KeyCode.Alpha4))
         {
             getItem(3);
         }
@@ -45,13 +45,16 @@ public class DummyPlayer : MonoBehaviour
 
     void storeInInvent()
     {
-        In.addTo(equipped);
+        if (!In.addTo(equipped))
+            return;
         deactivateEquipped();
         equipped = null;
 
     }
     void getItem(int id)
     {
+        if (In.getName(id) == null)
+            return;
 
         if (equipped != null)
         {
@@ -65,6 +68,7 @@ public class DummyPlayer : MonoBehaviour
         else
         {
             equipped = In.getObject(id);
+            In.addIn(null, id);
             activateEqupped();
         }
     }

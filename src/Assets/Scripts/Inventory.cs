@@ -7,7 +7,7 @@ public class Inventory : MonoBehaviour
     public GameObject[] invent = new GameObject[10];
     // Use this for initialization
 
-    public void addTo(GameObject toAdd)
+    public bool addTo(GameObject toAdd)
     {
         for (int i = 0; i < 4; i++)
         {
@@ -15,9 +15,10 @@ public class Inventory : MonoBehaviour
             {
                 invent[i] = toAdd;
                 Debug.Log("added " + toAdd.name + " to slot " + i);
-                break;
+                return true;
             }
         }
+        return false;
     }
 
     public void addIn(GameObject gam, int id)
@@ -26,7 +27,7 @@ public class Inventory : MonoBehaviour
     }
     public GameObject getObject(int id)
     {
-        Debug.Log("get object from " + id + "which is " + invent[id].name);
+        Debug.Log("get object from " + id + "which is " + getName(id));
         return invent[id];
         
     }

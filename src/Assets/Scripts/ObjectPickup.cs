@@ -102,7 +102,7 @@ public class ObjectPickup : MonoBehaviour
         ray = new Ray(raycastOffset.position, raycastOffset.forward * PickupReachDistance);//super accurate
         RaycastHit hit;
 
-        if (Physics.Raycast(ray, out hit, maxRayDistance, raycastLayerMask))//point of ray, gets hit information
+        if (Physics.Raycast(ray, out hit, maxRayDistance, raycastLayerMask) && hit.collider.GetComponent<Rigidbody>() != null)//point of ray, gets hit information
         {
             selectedItem = hit.collider.gameObject;
             return true;
@@ -131,7 +131,8 @@ public class ObjectPickup : MonoBehaviour
 
     void AddToInventory(GameObject selectedObject)
     {
-        myInventory.addTo(heldItem);
+        if (!myInventory.addTo(heldItem))
+            return;
         deactivateEquipped();
         heldItem = null;
         isHoldingSomething = false;
@@ -205,6 +206,8 @@ public class ObjectPickup : MonoBehaviour
 
     void getItem(int id)
     {
+        if (myInventory.getName(id) == null)
+            return;
         if (heldItem != null)
         {
             GameObject temp = heldItem; //store in not nulla
@@ -219,6 +222,7 @@ public class ObjectPickup : MonoBehaviour
         else
         {
             heldItem = myInventory.getObject(id);
+            myInventory.addIn(null, id);
             activateEqupped();
             equippedRigidbody.isKinematic = true;
             isHoldingSomething = true;

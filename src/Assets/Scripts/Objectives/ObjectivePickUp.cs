@@ -12,7 +12,7 @@ public abstract class ObjectivePickUp : MonoBehaviour
     {
         if (other.tag.Equals("Player"))
         {
-            if (Input.GetKey(KeyCode.E))
+            if (Input.GetKeyDown(KeyCode.E))
             {
                 Debug.Log("Event call");
                 objectiveEvent();
