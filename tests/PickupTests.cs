@@ -88,6 +88,7 @@ public class PickupTests
         Assert.False(box.GetComponent<Collider>().enabled);
         player.gameObject.SendMessage("Update");//A again with nothing equipped
         Host.Frame("Alpha1");
+        Assert.Same(box, player.equipped);
         Host.Frame("A");
         Assert.Null(player.equipped);
         var ball = player.equipped = GameObject.Find("Ball");
