@@ -6,15 +6,15 @@ public class MainDoor : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
     }
 
     protected override void objectiveEvent()
     {
         //play lock sound
-        if (b.foundKeys)
+        if (manager.foundKeys)
         {
-            b.hasLevelEnded = true;
+            manager.hasLevelEnded = true;
         }
         else
         {

@@ -7,7 +7,7 @@ public class Computer : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 20;
         negativeScore = -5;
         compRend = GetComponent<Renderer>();
@@ -15,7 +15,7 @@ public class Computer : ObjectivePickUp
 
     protected override void objectiveEvent()
     {
-        b.hasBrowsedInternet = true;
+        manager.hasBrowsedInternet = true;
         compRend.material = onTexture;
         //change comp to on texture
     }

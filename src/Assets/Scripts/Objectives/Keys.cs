@@ -6,14 +6,14 @@ public class Keys : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 0;
         negativeScore = 0;
     }
 
     protected override void objectiveEvent()
     {
-        b.foundKeys = true;
+        manager.foundKeys = true;
         Destroy(this.gameObject);
     }
 }

@@ -12,7 +12,7 @@ public class LightSwitch : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 5;
         negativeScore = -10;
         switchAudio = this.GetComponent<AudioSource>();
@@ -28,7 +28,7 @@ public class LightSwitch : ObjectivePickUp
             {
                 lights[i].enabled = false;
             }
-            b.incLightSwitchOff();
+            manager.incLightSwitchOff();
         }
         else
         {
@@ -38,7 +38,7 @@ public class LightSwitch : ObjectivePickUp
             {
                 lights[i].enabled = true;
             }
-            b.incLightSwitchOn();
+            manager.incLightSwitchOn();
         }
         isOff = !isOff;
     }

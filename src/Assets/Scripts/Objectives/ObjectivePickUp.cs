@@ -4,7 +4,7 @@ public abstract class ObjectivePickUp : MonoBehaviour
 {
     public int positiveScore;
     public int negativeScore;
-    protected LevelManager b;
+    protected LevelManager manager;
 
     //using trigger instead of collider
     //MonoBehaviour Methods

@@ -6,14 +6,14 @@ public class Phone : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 0;
         negativeScore = -75;
     }
 
     protected override void objectiveEvent()
     {
-        b.hasPhone = true;
+        manager.hasPhone = true;
         Destroy(this.gameObject);
     }
 }

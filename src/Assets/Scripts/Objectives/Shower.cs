@@ -15,7 +15,7 @@ public class Shower : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 0;
         negativeScore = -50;
         myAlpha = screeFader.color;
@@ -25,11 +25,11 @@ public class Shower : ObjectivePickUp
     void Update()
     {
         screeFader.color = myAlpha;
-        if (!b.hasTakenShower)
+        if (!manager.hasTakenShower)
         {
             if (showerIsOn)
             {
-                b.stopPlayer();
+                manager.stopPlayer();
                 myAlpha.a = Mathf.Lerp(screeFader.color.a, maxAlpha, Time.time / fadeOutSpeed);
                 Color c = screeFader.color;
                 if (c.a + .3 >= maxAlpha)
@@ -38,9 +38,9 @@ public class Shower : ObjectivePickUp
                     if (screeFader.color.a + .3 >= minAlpha)
                     {
                         myAlpha.a = 0;
-                        b.hasTakenShower = true;
+                        manager.hasTakenShower = true;
                         showerIsOn = false;
-                        b.goPlayer();
+                        manager.goPlayer();
                     }
 
                 }

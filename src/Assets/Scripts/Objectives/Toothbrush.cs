@@ -6,12 +6,12 @@ public class Toothbrush : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
     }
 
     protected override void objectiveEvent()
     {
-        b.hasBrushedTeeth = true;
+        manager.hasBrushedTeeth = true;
         Destroy(this.gameObject);
     }
 }

@@ -6,14 +6,14 @@ public class Wallet : ObjectivePickUp
     // Use this for initialization
     void Start()
     {
-        b = LevelManager.Instance;
+        manager = LevelManager.Instance;
         positiveScore = 0;
         negativeScore = -50;
     }
 
     protected override void objectiveEvent()
     {
-        b.hasWallet = true;
+        manager.hasWallet = true;
         Destroy(this.gameObject);
     }
 }
