@@ -10,11 +10,11 @@ public class DummyPlayer : MonoBehaviour
     Collider equippedCollider;
     Rigidbody equippedRigidbody;
     Renderer equippedRend;
-    Inventory In;
+    Inventory myInventory;
     // Use this for initialization
     void Start()
     {
-        In = new Inventory();
+        myInventory = new Inventory();
     }
 
     // Update is called once per frame
@@ -45,7 +45,7 @@ public class DummyPlayer : MonoBehaviour
 
     void storeInInvent()
     {
-        if (!In.addTo(equipped))
+        if (!myInventory.addTo(equipped))
             return;
         deactivateEquipped();
         equipped = null;
@@ -53,7 +53,7 @@ public class DummyPlayer : MonoBehaviour
     }
     void getItem(int id)
     {
-        if (In.getName(id) == null)
+        if (myInventory.getName(id) == null)
             return;
 
         if (equipped != null)
@@ -61,14 +61,14 @@ public class DummyPlayer : MonoBehaviour
             Debug.Log("if this is called bug");
             GameObject temp = equipped; //store in not nulla
             deactivateEquipped();
-            equipped = In.getObject(id);
+            equipped = myInventory.getObject(id);
             activateEqupped();
-            In.addIn(temp, id);
+            myInventory.addIn(temp, id);
         }
         else
         {
-            equipped = In.getObject(id);
-            In.addIn(null, id);
+            equipped = myInventory.getObject(id);
+            myInventory.addIn(null, id);
             activateEqupped();
         }
     }
