@@ -49,7 +49,7 @@ public class Inventory : MonoBehaviour
         {
             if (invent[i] != null && name.Equals(invent[i].name))
             {
-                return false;;
+                return false;
             }
         }
         return true;

@@ -31,8 +31,7 @@ public class Shower : ObjectivePickUp
             {
                 manager.stopPlayer();
                 myAlpha.a = Mathf.Lerp(screeFader.color.a, maxAlpha, Time.time / fadeOutSpeed);
-                Color c = screeFader.color;
-                if (c.a + .3 >= maxAlpha)
+                if (screeFader.color.a + .3 >= maxAlpha)
                 {
                     myAlpha.a = Mathf.Lerp(screeFader.color.a, minAlpha, Time.time / fadeOutSpeed);
                     if (screeFader.color.a + .3 >= minAlpha)
